@@ -65,7 +65,7 @@ namespace WpfApplication2
 
             // The grid now edits the freshly loaded object, so later saves start from it.
             PropertyGrid1.SelectedObject = cfg.normal_mode;
-            PropertyGrid2.SelectedObject = stepMode;
+            PropertyGrid2.SelectedObject = cfg.step_mode;
         }
     }
 }
