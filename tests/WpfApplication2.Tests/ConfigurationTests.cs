@@ -19,13 +19,14 @@ namespace WpfApplication2.Tests
             ns.Add("", "");
             StringWriter writer = new StringWriter();
             serializer.Serialize(writer, configuration, ns);
+            string xml = writer.ToString();
 
-            XElement root = XElement.Parse(writer.ToString());
+            XElement root = XElement.Parse(xml);
             Assert.Equal("5", (string)root.Element("normal_mode").Element("channel_1").Attribute("NMch1Current"));
             Assert.Equal("2.5", (string)root.Element("step_mode").Element("channel_2").Attribute("SMch2Current"));
-            Assert.DoesNotContain("xmlns", writer.ToString());
+            Assert.DoesNotContain("xmlns", xml);
 
-            Configuration loaded = (Configuration)serializer.Deserialize(new StringReader(writer.ToString()));
+            Configuration loaded = (Configuration)serializer.Deserialize(new StringReader(xml));
             Assert.Equal(5, loaded.normal_mode.channel_1.NMch1Current);
             Assert.Equal("2.5", loaded.step_mode.channel_2.SMch2Current);
         }
